@@ -94,8 +94,7 @@ namespace TrackIt.Core.Credential
 		/// </returns>
 		public override int GetHashCode()
 		{
-			int hash = PrincipalName.GetHashCode() ^ Token.GetHashCode();
-			return (hash);
+			return PrincipalName.GetHashCode() ^ Token.GetHashCode();
 		}
 
 		/// <summary>
