@@ -36,7 +36,7 @@ namespace TrackIt.Framework.ErrorHandling
 		/// The error message parameters
 		/// </param>
 		public BaseException(ErrorCode code, params object[] parameters)
-			: this((Exception)null, code, parameters)
+			: this(null, code, parameters)
 		{
 		}
 
